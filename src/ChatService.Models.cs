@@ -12,7 +12,7 @@ namespace SybeTor;
 /// </summary>
 public sealed record SyncMember(string UserId, string Role, string Handle, string DisplayName, string Kind, string LeftAt, string AvatarUrl, bool AcceptsUserMessages = true);
 
-public sealed record SyncRoom(string Id, IReadOnlyList<ApiMessage> Messages, IReadOnlyList<ApiRead> Reads, IReadOnlyList<SyncMember> Members);
+public sealed record SyncRoom(string Id, IReadOnlyList<ChatMessage> Messages, IReadOnlyList<ApiRead> Reads, IReadOnlyList<SyncMember> Members);
 
 public sealed record FriendRequestItem(string Id, ApiUser User);
 

@@ -1,5 +1,5 @@
 /*
- * Immutable pairing of a user id with its Pending or Accepted state.
+ * Immutable pairing of a user id with its Incoming, Outgoing or Friends state.
  */
 namespace SybeTor;
 
