@@ -8,7 +8,8 @@ if (args.Length < 4)
 }
 
 var (handle, email, password, message) = (args[0], args[1], args[2], args[3]);
-Console.WriteLine($"handle {ChatRules.NormalizedHandle(handle)}: valid {ChatRules.IsValidHandle(handle)}, look-up {ChatPath.Users(ChatRules.NormalizedHandle(handle))}");
+var normalized = ChatRules.NormalizedHandle(handle);
+Console.WriteLine($"handle {normalized}: valid {ChatRules.IsValidHandle(handle)}, look-up {ChatPath.Users(normalized)}");
 Console.WriteLine($"email {ChatRules.NormalizedEmail(email)}: valid {ChatRules.IsValidEmail(email)}");
 Console.WriteLine($"password valid {ChatRules.IsValidPassword(password)}");
 foreach (var link in ChatRules.LinkSpans(message)) Console.WriteLine($"link {link.Start}-{link.End}: {link.Url}");
