@@ -39,9 +39,9 @@ public static class ChatRules
 
     public static bool IsValidEmail(string raw)
     {
-        var value = NormalizedEmail(raw).Split('@');
-        if (value.Length != 2 || value[0].Length == 0) return false;
-        var host = value[1];
+        var parts = NormalizedEmail(raw).Split('@');
+        if (parts.Length != 2 || parts[0].Length == 0) return false;
+        var host = parts[1];
         return host.Contains('.') && !host.StartsWith('.') && !host.EndsWith('.');
     }
 
