@@ -47,7 +47,7 @@ public static class ChatPath
     /// </summary>
     public static string Messages(string id, int? after, int? before)
     {
-        var items = new System.Collections.Generic.List<string>();
+        var items = new List<string>();
         if (after is not null) items.Add("after_seq=" + after);
         if (before is not null) items.Add("before_seq=" + before);
         var query = items.Count == 0 ? "" : "?" + string.Join("&", items);
